@@ -53,7 +53,10 @@ Console.WriteLine ($"Enter paper trigger: paper {State (paper.ThePaper)}, paper 
 barricade.gameObject.SendMessage ("OnTriggerEnter", player);
 Console.WriteLine ($"Enter barricade trigger: barricade {State (barricade.IsBarricade)}, debris {State (barricade.IsDebris)}, sound playing: {barricade.IsSound.isPlaying}");
 death.gameObject.SendMessage ("OnTriggerEnter", player);
-Console.WriteLine ($"Enter death trigger: game-over text {State (death.IsGameOverText)}, level {Application.loadedLevel} loaded");
+Console.WriteLine ($"Enter death trigger at {Time.time} s: game-over text {State (death.IsGameOverText)}, reload at {death.NextTime} s");
+Time.time = death.NextTime;
+death.gameObject.SendMessage ("Update");
+Console.WriteLine ($"At {Time.time} s: level {Application.loadedLevel} loaded");
 
 // 3. The pause button is clicked.
 PauseMenu pause = new GameObject ().AddComponent<PauseMenu> ();

@@ -122,20 +122,29 @@ public class ScriptTests {
 	}
 
 	[Fact]
-	public void DeathShowsGameOverAndReloadsTheLevel () {
+	public void DeathShowsGameOverAndReloadsTheLevelAfterTheDelay () {
 		DeathTrigger death = Add<DeathTrigger> ();
 		death.IsGameOverText = new GameObject ();
 		death.IsGameOverText.SetActive (false);
 		death.IsGameOverSound = Add<AudioSource> ();
 		death.IsLevel01 = true;
+		Application.LoadLevel (3);
+		Time.time = 10f;
 		Send (death, "OnTriggerEnter", player);
 		Assert.True (death.IsGameOverText.activeSelf);
 		Assert.True (death.IsGameOverSound.isPlaying);
+		Time.time = 14.9f;
+		Send (death, "Update");
+		Assert.Equal (3, Application.loadedLevel);
+		Time.time = 15f;
+		Send (death, "Update");
 		Assert.Equal (2, Application.loadedLevel);
 
 		death.IsLevel01 = false;
 		death.IsLevel03 = true;
 		Send (death, "OnTriggerEnter", player);
+		Time.time = 20f;
+		Send (death, "Update");
 		Assert.Equal (4, Application.loadedLevel);
 	}
 
@@ -157,13 +166,21 @@ public class ScriptTests {
 		DeathTrigger death = Add<DeathTrigger> ();
 		death.IsLevel01 = true;
 		Send (death, "OnTriggerEnter", other);
+		Send (death, "Update");
 		Assert.Equal (3, Application.loadedLevel);
 
 		PaperTrigger paper = Add<PaperTrigger> ();
+		paper.TheTrigger = paper.gameObject;
 		paper.ThePaper = new GameObject ();
 		paper.PaperSound = Add<AudioSource> ();
+		paper.IsThirdTrigger = true;
+		paper.Barrier = new GameObject ();
+		paper.BarriorSFX = Add<AudioSource> ();
 		Send (paper, "OnTriggerEnter", other);
+		Send (paper, "OnTriggerExit", other);
 		Assert.True (paper.ThePaper);
+		Assert.True (paper.Barrier);
+		Assert.True (paper.TheTrigger);
 	}
 
 	[Fact]
@@ -237,6 +254,8 @@ public class ScriptTests {
 		Assert.False (lever.IsTrigger02ReactionTrigger.activeSelf);
 		Assert.True (lever.IsTrigger04ReactionTrigger.activeSelf);
 
+		Send (lever, "OnTriggerEnter", other);
+		Assert.True (lever.IsBarrier.activeSelf);
 		Send (lever, "OnTriggerEnter", player);
 		Assert.True (lever.IsTriggerAudio.isPlaying);
 		Assert.True (lever.IsLever.animation.IsPlaying ("Lever Pull"));
@@ -302,7 +321,9 @@ public class ScriptTests {
 		Assert.False (animation.IsAnimationObject.activeSelf);
 
 		Send (animation, "OnTriggerEnter", other);
+		Send (animation, "OnTriggerExit", other);
 		Assert.False (animation.IsAnimationObject.activeSelf);
+		Assert.True (animation.IsAnimationObject);
 		Send (animation, "OnTriggerEnter", player);
 		Assert.True (animation.IsAnimationObject.activeSelf);
 		Assert.True (animation.IsAnimationObject.animation.IsPlaying ("Door Open"));

@@ -176,6 +176,7 @@ namespace UnityEngine {
 
 	// The host sets deltaTime each frame.
 	public static class Time {
+		public static float time;
 		public static float deltaTime;
 	}
 }

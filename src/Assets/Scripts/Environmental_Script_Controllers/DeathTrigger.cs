@@ -25,7 +25,10 @@ public class DeathTrigger : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-
+		if (NextTime > 0 && Time.time >= NextTime)
+		{
+			ExitGame();
+		}
 	}
 
 	void OnTriggerEnter(Collider theCollision) 
@@ -45,15 +48,7 @@ public class DeathTrigger : MonoBehaviour {
 				IsGameOverSound.Play();
 			}
 
-			if (IsLevel01) 
-			{
-				Application.LoadLevel(2);
-			}
-
-			if (IsLevel03) 
-			{
-				Application.LoadLevel(4);
-			}
+			NextTime = Time.time + TimeForEvent;
 		}
 
 	}
@@ -66,7 +61,15 @@ public class DeathTrigger : MonoBehaviour {
 
 	void ExitGame()
 	{
+		if (IsLevel01) 
+		{
+			Application.LoadLevel(2);
+		}
 
+		if (IsLevel03) 
+		{
+			Application.LoadLevel(4);
+		}
 	}
 		
 }

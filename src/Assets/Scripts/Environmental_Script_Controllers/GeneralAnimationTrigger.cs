@@ -55,12 +55,12 @@ public class GeneralAnimationTrigger : MonoBehaviour {
 		void OnTriggerExit(Collider theCollision) {
 
 	
-				if (DestroyTriggerWhenDone) {
+				if (DestroyTriggerWhenDone && theCollision.tag == "Player") {
 			
 						Destroy (IsTrigger);
 				}
 
-				if (DestroyObjectOnExit) {
+				if (DestroyObjectOnExit && theCollision.tag == "Player") {
 			
 						Destroy (IsAnimationObject);
 				}

@@ -71,7 +71,7 @@ public class LeverTrigger : MonoBehaviour {
 
 
 
-				if (IsFinalTrigger) {
+				if (IsFinalTrigger && theCollision.tag == "Player") {
 
 						IsBarrier.SetActive (false);
 						

@@ -33,7 +33,7 @@ public class PaperTrigger : MonoBehaviour {
 						}
 				}
 
-				if (IsThirdTrigger) {
+				if (IsThirdTrigger && theCollision.tag == "Player") {
 						Destroy (Barrier);
 			
 						BarriorSFX.Play ();
@@ -42,7 +42,9 @@ public class PaperTrigger : MonoBehaviour {
 
 		void OnTriggerExit(Collider theCollision) {
 
-				Destroy (TheTrigger);
+				if (theCollision.tag == "Player") {
+						Destroy (TheTrigger);
+				}
 
 		}
 }
