@@ -174,7 +174,7 @@ namespace UnityEngine {
 		public static float fogDensity;
 	}
 
-	// The host sets deltaTime each frame.
+	// The host sets time and deltaTime each frame.
 	public static class Time {
 		public static float time;
 		public static float deltaTime;
